@@ -215,6 +215,7 @@ public class GamePlay : MonoBehaviour
 		if (Isfailed) {
 			FailPanel.SetActive (true);
 			Isfailed = false;
+			StartCoroutine (Faill ());
 		}
 		// The bar only fills while both park triggers hold the car and resets as soon as the first
 		// trigger is left.
@@ -229,9 +230,7 @@ public class GamePlay : MonoBehaviour
 		if (!ParkPoint.isCollided) {
 			Health_BAr.fillAmount = 0f;
 		}
-		// Completion reads Health, not Health_BAr, so the two need to refer to the same fill for
-		// parking to finish.
-		if (Health.fillAmount == 1) {
+		if (Health_BAr.fillAmount == 1) {
 			ParkPoint.isCollided = false;
 			iscompleted = true;
 			print ("Parked");
@@ -367,8 +366,7 @@ public class GamePlay : MonoBehaviour
 
 	public void RateUs()
 	{
-		// Opens an empty address.
-		Application.OpenURL (string.Empty);
+		Application.OpenURL ("https://play.google.com/store/apps/details?id=com.example.carparking");
 
 	}
 

@@ -89,4 +89,48 @@ public class GamePlayTests : Game
 		Assert.False(RCC_Settings.Instance.useSteeringWheelForSteering);
 		Assert.False(Shown("controlchangepopup"));
 	}
+
+	[Fact]
+	public void ParkingInBothZonesCompletesTheLevelOnce()
+	{
+		PlayerPrefs.SetInt("TotalScore", 700);
+		Play(2);
+		Type("enter ParkPoint", "enter ParkPoint1", "wait 1");
+		Assert.True(Find("Health_BAr").GetComponent<Image>().fillAmount > 0.25f);
+		Type("exit ParkPoint");
+		Assert.Equal(0f, Find("Health_BAr").GetComponent<Image>().fillAmount);
+		Type("enter ParkPoint", "wait 3.5");
+		Assert.Equal(1, PlayerPrefs.GetInt("level2"));
+		Assert.Equal(1700, PlayerPrefs.GetInt("TotalScore"));
+		Assert.False(Shown("CompletePanel"));
+		Type("wait 1.5");
+		Assert.True(Shown("CompletePanel"));
+		Assert.Equal(0.01f, Time.timeScale);
+		Assert.Equal(1700, PlayerPrefs.GetInt("TotalScore"));
+	}
+
+	[Fact]
+	public void ThreeHitsFailTheLevel()
+	{
+		Play(1);
+		Assert.Equal("3", Find("RemainingChances").GetComponent<Text>().text);
+		Type("enter Obstacle", "enter Obstacle");
+		Assert.Equal("1", Find("RemainingChances").GetComponent<Text>().text);
+		Assert.False(Shown("FailPanel"));
+		Type("enter Obstacle");
+		Assert.Equal("0", Find("RemainingChances").GetComponent<Text>().text);
+		Assert.True(Shown("FailPanel"));
+		Assert.Equal(1f, Time.timeScale);
+		Type("wait 1");
+		Assert.True(Shown("FailPanel"));
+		Assert.Equal(0.01f, Time.timeScale);
+		Assert.Equal(0, PlayerPrefs.GetInt("level1"));
+	}
+
+	[Fact]
+	public void RateUsOpensTheGamesStorePage()
+	{
+		Play(1);
+		Assert.Contains("open https://play.google.com/store/apps/details?id=com.example.carparking", Printed("tap RateUs"));
+	}
 }
