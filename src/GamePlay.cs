@@ -215,7 +215,7 @@ public class GamePlay : MonoBehaviour
 		if (Isfailed) {
 			FailPanel.SetActive (true);
 			Isfailed = false;
-			StartCoroutine (Faill ());
+			StartCoroutine (ShowFailPanel ());
 		}
 		// The bar only fills while both park triggers hold the car and resets as soon as the first
 		// trigger is left.
@@ -295,13 +295,13 @@ public class GamePlay : MonoBehaviour
 				
 			}
 			// Started once because checkCF is already false.
-			StartCoroutine (Completee ());
+			StartCoroutine (ShowCompletePanel ());
 
 
 		}
 	}
 	
-	private IEnumerator Faill ()
+	private IEnumerator ShowFailPanel ()
 	{
 		yield return new WaitForSeconds (1f);
 		FailPanel.SetActive (true);
@@ -315,7 +315,7 @@ public class GamePlay : MonoBehaviour
 
 	ADManager.Instance.GamePlay ();
 	}
-	private IEnumerator Completee ()
+	private IEnumerator ShowCompletePanel ()
 	{
 		
 		// WaitForSeconds uses scaled time, and the scale is still 1 here, so this is about one

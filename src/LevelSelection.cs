@@ -274,7 +274,7 @@ public class LevelSelection : MonoBehaviour
 	/// A zero wait still defers the load to the next frame, after the loading overlay has been
 	/// activated.
 	/// </summary>
-	IEnumerator Scene1 ()
+	IEnumerator LoadGamePlay ()
 	{
 		yield return new WaitForSeconds (0f);
 		Application.LoadLevel ("GamePlay");
@@ -288,7 +288,7 @@ public class LevelSelection : MonoBehaviour
 		PlayerPrefs.SetString ("Control", "Button");
 		ControlPanel.SetActive (false);
 		loading.SetActive (true);
-		StartCoroutine (Scene1 ());
+		StartCoroutine (LoadGamePlay ());
 		ADManager.Instance.HideBannerBottomRightLarge ();
 
 	}
@@ -297,7 +297,7 @@ public class LevelSelection : MonoBehaviour
 		PlayerPrefs.SetString ("Control", "Tilt");
 		ControlPanel.SetActive (false);
 		loading.SetActive (true);
-		StartCoroutine (Scene1 ());
+		StartCoroutine (LoadGamePlay ());
 		ADManager.Instance.HideBannerBottomRightLarge ();
 	}
 	public void Steer()
@@ -305,7 +305,7 @@ public class LevelSelection : MonoBehaviour
 		PlayerPrefs.SetString ("Control", "Steering");
 		ControlPanel.SetActive (false);
 		loading.SetActive (true);
-		StartCoroutine (Scene1 ());
+		StartCoroutine (LoadGamePlay ());
 		ADManager.Instance.HideBannerBottomRightLarge ();
 	}
 

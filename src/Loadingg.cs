@@ -6,7 +6,7 @@ public class Loadingg : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		StartCoroutine(OkHoGya());
+		StartCoroutine(LoadMainMenu());
 	}
 	
 	// Update is called once per frame
@@ -15,7 +15,7 @@ public class Loadingg : MonoBehaviour
 	
 	}
 
-	IEnumerator OkHoGya()
+	IEnumerator LoadMainMenu()
 	{
 		// A fixed six-second splash before the main menu.
 		yield return new WaitForSeconds(6f);

@@ -73,8 +73,8 @@ public class Store : MonoBehaviour
         ADManager.Instance.HideBannerTopRightLarge();
         instance = this;
         storeCheck = false;
-        // WaitForSeconds in my_method uses scaled time, so the success popup would never close if
-        // an earlier scene left time paused.
+        // WaitForSeconds in ShowPurchaseSuccess uses scaled time, so the success popup would never
+        // close if an earlier scene left time paused.
         Time.timeScale = 1f;
         Counter = 0;
         // Counter was just set to 0, so this block always runs and shows car 1 as owned with Next
@@ -283,8 +283,8 @@ public class Store : MonoBehaviour
                 coins -= 2000;
                 PlayerPrefs.SetInt("TotalScore", coins);
                 PlayerPrefs.SetInt("car2", 1);
-                // Started by name, so renaming my_method means changing this string as well.
-                StartCoroutine("my_method");
+                // Started by name, so renaming ShowPurchaseSuccess means changing this string as well.
+                StartCoroutine("ShowPurchaseSuccess");
             }
             else
             {
@@ -299,7 +299,7 @@ public class Store : MonoBehaviour
                 coins -= 3000;
                 PlayerPrefs.SetInt("TotalScore", coins);
                 PlayerPrefs.SetInt("car3", 1);
-                StartCoroutine("my_method");
+                StartCoroutine("ShowPurchaseSuccess");
             }
             else
             {
@@ -314,7 +314,7 @@ public class Store : MonoBehaviour
                 coins -= 4000;
                 PlayerPrefs.SetInt("TotalScore", coins);
                 PlayerPrefs.SetInt("car4", 1);
-                StartCoroutine("my_method");
+                StartCoroutine("ShowPurchaseSuccess");
             }
             else
             {
@@ -329,7 +329,7 @@ public class Store : MonoBehaviour
                 coins -= 5000;
                 PlayerPrefs.SetInt("TotalScore", coins);
                 PlayerPrefs.SetInt("car5", 1);
-                StartCoroutine("my_method");
+                StartCoroutine("ShowPurchaseSuccess");
             }
             else
             {
@@ -341,7 +341,7 @@ public class Store : MonoBehaviour
     /// Shows the success popup for 2 scaled seconds. Update already hides Buy once the car's key is
     /// 1.
     /// </summary>
-    IEnumerator my_method()
+    IEnumerator ShowPurchaseSuccess()
     {
         purchasesccessfully.SetActive(true);
         yield return new WaitForSeconds(2);
