@@ -40,14 +40,14 @@ public class GamePlay : MonoBehaviour
 	public static bool Isfailed;
 	public static bool iscompleted;
 	public static bool Accident;
-	private GameObject playerTag;
-	private int prefabScore;
+	private GameObject playerCar;
+	private int totalScore;
 
 
 
 	public Image Health_BAr;
 	public Image Health;
-	private GameObject Flaree;
+	private GameObject flare;
 
 	public GameObject Lvl1img;
 	public GameObject Lvl2img;
@@ -64,7 +64,7 @@ public class GamePlay : MonoBehaviour
 	public GameObject Lvl13img;
 	public GameObject Lvl14img;
 	public GameObject Lvl15img;
-	bool comp;
+	bool scorePending;
 	/// <summary>
 	/// Activates the car before Start runs, so the FindWithTag("Player") call in Start can find it.
 	/// </summary>
@@ -76,7 +76,7 @@ public class GamePlay : MonoBehaviour
 
 
 	// Use this for initialization
-	private bool checkCF;
+	private bool completionPending;
 	void Start ()
 	{
 		ADManager.Instance.HideBannerTopRightLarge();
@@ -84,13 +84,13 @@ public class GamePlay : MonoBehaviour
 		iscompleted = false;
 		// Needs an active object tagged "Player"; if none is found, the level branches below
 		// throw.
-		playerTag = GameObject.FindWithTag ("Player");
+		playerCar = GameObject.FindWithTag ("Player");
 		Isfailed = false;
 		iscompleted = false;
-		comp = true;
-		checkCF = true;
+		scorePending = true;
+		completionPending = true;
 		// Reads the saved total once; completion adds to this copy and writes it back.
-		prefabScore = PlayerPrefs.GetInt ("TotalScore");
+		totalScore = PlayerPrefs.GetInt ("TotalScore");
 		// An unset or unknown "Control" value matches no branch, leaving RCC_Settings as it was.
 		if (PlayerPrefs.GetString ("Control") == "Button") {
 			RCC_Settings.Instance.useAccelerometerForSteering = false;
@@ -112,90 +112,90 @@ public class GamePlay : MonoBehaviour
 		if(LevelSelection.LevelNo == 1){
 			Lvl1.SetActive(true);
 			Lvl1img.SetActive(true);
-			playerTag.transform.position = new Vector3(491.79f, 54.31f,220.3f);
-			playerTag.transform.rotation = Quaternion.Euler(0,182.537f,0);
+			playerCar.transform.position = new Vector3(491.79f, 54.31f,220.3f);
+			playerCar.transform.rotation = Quaternion.Euler(0,182.537f,0);
 		}
 		if(LevelSelection.LevelNo == 2){
 			Lvl2.SetActive(true);
 			Lvl2img.SetActive(true);
-			playerTag.transform.position = new Vector3(485.62f, 34.99f,173.35f);
-			playerTag.transform.rotation = Quaternion.Euler(0,0,0);
+			playerCar.transform.position = new Vector3(485.62f, 34.99f,173.35f);
+			playerCar.transform.rotation = Quaternion.Euler(0,0,0);
 		}
 		if(LevelSelection.LevelNo == 3){
 			Lvl3.SetActive(true);
 			Lvl3img.SetActive(true);
-			playerTag.transform.position = new Vector3(409.75f, 35.05f,220.61f);
-			playerTag.transform.rotation = Quaternion.Euler(0,180,0);
+			playerCar.transform.position = new Vector3(409.75f, 35.05f,220.61f);
+			playerCar.transform.rotation = Quaternion.Euler(0,180,0);
 		}
 		if(LevelSelection.LevelNo == 4){
 			Lvl4.SetActive(true);
 			Lvl4img.SetActive(true);
-			playerTag.transform.position = new Vector3(398.71f, 44.65f,215.8774f);
-			playerTag.transform.rotation = Quaternion.Euler(0,90,0);
+			playerCar.transform.position = new Vector3(398.71f, 44.65f,215.8774f);
+			playerCar.transform.rotation = Quaternion.Euler(0,90,0);
 		}
 		if(LevelSelection.LevelNo == 5){
 			Lvl5.SetActive(true);
 			Lvl5img.SetActive(true);
-			playerTag.transform.position = new Vector3(398.54f, 34.99f,211.11f);
-			playerTag.transform.rotation = Quaternion.Euler(0,90,0);
+			playerCar.transform.position = new Vector3(398.54f, 34.99f,211.11f);
+			playerCar.transform.rotation = Quaternion.Euler(0,90,0);
 		}
 		if(LevelSelection.LevelNo == 6){
 			Lvl6.SetActive(true);
 			Lvl6img.SetActive(true);
-			playerTag.transform.position = new Vector3(430.64f, 44.61f,220.61f);
-			playerTag.transform.rotation = Quaternion.Euler(0,182.537f,0);
+			playerCar.transform.position = new Vector3(430.64f, 44.61f,220.61f);
+			playerCar.transform.rotation = Quaternion.Euler(0,182.537f,0);
 		}
 		if(LevelSelection.LevelNo == 7){
 			Lvl7.SetActive(true);
 			Lvl7img.SetActive(true);
-			playerTag.transform.position = new Vector3(457.8529f, 54.35f,201.28f);
-			playerTag.transform.rotation = Quaternion.Euler(0,0,0);
+			playerCar.transform.position = new Vector3(457.8529f, 54.35f,201.28f);
+			playerCar.transform.rotation = Quaternion.Euler(0,0,0);
 		}
 		if(LevelSelection.LevelNo == 8){
 			Lvl8.SetActive(true);
 			Lvl8img.SetActive(true);
-			playerTag.transform.position = new Vector3(435.51f, 44.73f,220.82f);
-			playerTag.transform.rotation = Quaternion.Euler(0,180,0);
+			playerCar.transform.position = new Vector3(435.51f, 44.73f,220.82f);
+			playerCar.transform.rotation = Quaternion.Euler(0,180,0);
 		}
 		if(LevelSelection.LevelNo == 9){
 			Lvl9.SetActive(true);
 			Lvl9img.SetActive(true);
-			playerTag.transform.position = new Vector3(429.87f, 64.14f,172.6f);
-			playerTag.transform.rotation = Quaternion.Euler(0,0,0);
+			playerCar.transform.position = new Vector3(429.87f, 64.14f,172.6f);
+			playerCar.transform.rotation = Quaternion.Euler(0,0,0);
 		}
 		if(LevelSelection.LevelNo == 10){
 			Lvl10.SetActive(true);
 			Lvl10img.SetActive(true);
-			playerTag.transform.position = new Vector3(408.9672f, 54.35f,172.79f);
-			playerTag.transform.rotation = Quaternion.Euler(0,0,0);
+			playerCar.transform.position = new Vector3(408.9672f, 54.35f,172.79f);
+			playerCar.transform.rotation = Quaternion.Euler(0,0,0);
 		}
 		if(LevelSelection.LevelNo == 11){
-			playerTag.transform.position = new Vector3(457.46f, 44.72f,200.78f);
-			playerTag.transform.rotation = Quaternion.Euler(0,0,0);
+			playerCar.transform.position = new Vector3(457.46f, 44.72f,200.78f);
+			playerCar.transform.rotation = Quaternion.Euler(0,0,0);
 			Lvl11.SetActive(true);
 			Lvl11img.SetActive(true);
 		}
 		if(LevelSelection.LevelNo == 12){
-			playerTag.transform.position = new Vector3(483.02f, 54.31f,219.86f);
-			playerTag.transform.rotation = Quaternion.Euler(0,182.537f,0);
+			playerCar.transform.position = new Vector3(483.02f, 54.31f,219.86f);
+			playerCar.transform.rotation = Quaternion.Euler(0,182.537f,0);
 			Lvl12.SetActive(true);
 			Lvl12img.SetActive(true);
 		}
 		if(LevelSelection.LevelNo == 13){
-			playerTag.transform.position = new Vector3(448.53f, 44.66f,192.06f);
-			playerTag.transform.rotation = Quaternion.Euler(0,180,0);
+			playerCar.transform.position = new Vector3(448.53f, 44.66f,192.06f);
+			playerCar.transform.rotation = Quaternion.Euler(0,180,0);
 			Lvl13.SetActive(true);
 			Lvl13img.SetActive(true);
 		}
 		if(LevelSelection.LevelNo == 14){
-			playerTag.transform.position = new Vector3(434.9616f, 54.3f,220.67f);
-			playerTag.transform.rotation = Quaternion.Euler(0,180,0);
+			playerCar.transform.position = new Vector3(434.9616f, 54.3f,220.67f);
+			playerCar.transform.rotation = Quaternion.Euler(0,180,0);
 			Lvl14.SetActive(true);
 			Lvl14img.SetActive(true);
 		}
 		if(LevelSelection.LevelNo == 15){
-			playerTag.transform.position = new Vector3(398.31f, 64.21f,211.43f);
-			playerTag.transform.rotation = Quaternion.Euler(0,90,0);
+			playerCar.transform.position = new Vector3(398.31f, 64.21f,211.43f);
+			playerCar.transform.rotation = Quaternion.Euler(0,90,0);
 			Lvl15.SetActive(true);
 			Lvl15img.SetActive(true);
 		}
@@ -211,7 +211,7 @@ public class GamePlay : MonoBehaviour
 	{
 		// Failed.printChance is read every frame, so the label follows any change to it.
 		RemainingChances.text = Failed.printChance.ToString ();
-		Flaree = GameObject.FindWithTag ("Flare");
+		flare = GameObject.FindWithTag ("Flare");
 		if (Isfailed) {
 			FailPanel.SetActive (true);
 			Isfailed = false;
@@ -235,9 +235,10 @@ public class GamePlay : MonoBehaviour
 			iscompleted = true;
 			print ("Parked");
 		}
-		// checkCF makes this block run once per scene load even though iscompleted stays true.
-		if (iscompleted && checkCF == true) {
-			checkCF = false;
+		// completionPending makes this block run once per scene load even though iscompleted stays
+		// true.
+		if (iscompleted && completionPending == true) {
+			completionPending = false;
 			// Saves "levelN" = 1, which LevelSelection reads to unlock level N+1.
 			if (LevelSelection.LevelNo == 1) {
 				PlayerPrefs.SetInt ("level1", 1);
@@ -286,15 +287,15 @@ public class GamePlay : MonoBehaviour
 			}
 
 			
-			// comp guards the score so one completion adds exactly 1000.
-			if(comp){
-				comp = false;
-				prefabScore = prefabScore + 1000;
-				PlayerPrefs.SetInt ("TotalScore",prefabScore);
+			// scorePending guards the score so one completion adds exactly 1000.
+			if(scorePending){
+				scorePending = false;
+				totalScore = totalScore + 1000;
+				PlayerPrefs.SetInt ("TotalScore",totalScore);
 				
 				
 			}
-			// Started once because checkCF is already false.
+			// Started once because completionPending is already false.
 			StartCoroutine (ShowCompletePanel ());
 
 
