@@ -209,8 +209,8 @@ public class GamePlay : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// Failed.printChance is read every frame, so the label follows any change to it.
-		RemainingChances.text = Failed.printChance.ToString ();
+		// Failed.chancesLeft is read every frame, so the label follows any change to it.
+		RemainingChances.text = Failed.chancesLeft.ToString ();
 		flare = GameObject.FindWithTag ("Flare");
 		if (Isfailed) {
 			FailPanel.SetActive (true);
