@@ -204,7 +204,6 @@ public class GamePlay : MonoBehaviour
 		ADManager.Instance.ShowBannerSmart ();
 	}
 	public Text RemainingChances;
-	private int controlCounter = 1;
 	
 	// Update is called once per frame
 	void Update ()

@@ -35,7 +35,7 @@ public class LevelSelection : MonoBehaviour
 
 	private static LevelSelection instance;
 	public AudioClip click;
-	private GameObject ausioSource;
+	private GameObject audioSource;
 
 	/// <summary>
 	/// Static so GamePlay can read the choice after the scene changes.
@@ -57,7 +57,7 @@ public class LevelSelection : MonoBehaviour
 
 		}
 		Time.timeScale = 1f;
-		ausioSource = this.gameObject;
+		audioSource = this.gameObject;
 		// Follows the main menu's music toggle.
 		if (MainMenu.musicCheck == true) {
 			music.SetActive (true);

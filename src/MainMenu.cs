@@ -13,7 +13,6 @@ public class MainMenu : MonoBehaviour
 	public GameObject music;
 	public GameObject on;
 	public GameObject of;
-	private GameObject ausiosource;
 	/// <summary>
 	/// Static so LevelSelection can read it; Start sets it to true each time the menu loads.
 	/// </summary>

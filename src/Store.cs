@@ -52,10 +52,8 @@ public class Store : MonoBehaviour
     /// Only next() sets this to true, just before loading LevelSelection. Start resets it to false.
     /// </summary>
     public static bool storeCheck;
-    GameObject ausioSource;
     public GameObject music;
     int Total;
-    private int seeAdd;
     /// <summary>
     /// Assigned in Start, so Instance is null until this store's Start has run.
     /// </summary>
